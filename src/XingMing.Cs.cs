@@ -8,10 +8,6 @@ namespace EvtaVel
 {
     public partial class MingZi
     {
-        Hashtable hxXing;
-        Hashtable hxMing;
-        FilterBad filterBad;
-
         private string UpperFirst(string v)
         {
             // Empty input gives empty output; otherwise the result ends in a space, which callers
