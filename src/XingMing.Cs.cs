@@ -71,9 +71,9 @@ namespace EvtaVel
                 obj1 = (HanZi)hxXing[a];
             }
             HanZi obj2 = (HanZi)hxXing[b];
-            // An unknown last surname character returns null; Execute then adds nothing for this
+            // An unknown surname character returns null; Execute then adds nothing for this
             // length.
-            if (obj2 == null)
+            if (obj2 == null || (a != "" && obj1 == null))
                 return null;
 
             int cnt = WuXing[0] + WuXing[1] + WuXing[2] + WuXing[3] + WuXing[4];
@@ -238,7 +238,7 @@ namespace EvtaVel
                 obj1 = (HanZi)hxXing[a];
             }
             HanZi obj2 = (HanZi)hxXing[b];
-            if (obj2 == null)
+            if (obj2 == null || (a != "" && obj1 == null))
                 return null;
 
             int cnt = WuXing[0] + WuXing[1] + WuXing[2] + WuXing[3] + WuXing[4];

@@ -61,6 +61,8 @@ public class MingZiTests
     {
         Assert.Null(Execute("欧阳修", 3, 0));
         Assert.Empty(Execute("操", 2, 0));
+        Assert.Empty(Execute("操王", 3, 0));
+        Assert.Empty(Execute("操王", 4, 0));
     }
 
     [Fact]
