@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 
-using Sys = System;
 using Sd = System.Drawing;
-using Sdd = System.Drawing.Drawing2D;
 using Swf = System.Windows.Forms;
-using Ssm = System.Security.Cryptography;
-using Dll = System.Runtime.InteropServices.DllImportAttribute;
 
 namespace EvtaVel {
 //------------------------- 姓名 -------------------------
