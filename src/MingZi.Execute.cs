@@ -63,17 +63,17 @@ namespace EvtaVel
             }
 
 
-            HanZi obj1 = null;
-            // With a one-character surname a stays empty and obj1 stays null, so obj1 is used only
-            // in the a != "" branches.
+            HanZi xing1 = null;
+            // With a one-character surname a stays empty and xing1 stays null, so xing1 is used
+            // only in the a != "" branches.
             if (a != "")
             {
-                obj1 = (HanZi)hxXing[a];
+                xing1 = (HanZi)hxXing[a];
             }
-            HanZi obj2 = (HanZi)hxXing[b];
+            HanZi xing2 = (HanZi)hxXing[b];
             // An unknown surname character returns null; Execute then adds nothing for this
             // length.
-            if (obj2 == null || (a != "" && obj1 == null))
+            if (xing2 == null || (a != "" && xing1 == null))
                 return null;
 
             int cnt = WuXing[0] + WuXing[1] + WuXing[2] + WuXing[3] + WuXing[4];
@@ -91,11 +91,11 @@ namespace EvtaVel
                 iLoop++;
                 pb.Value = iLoop - 1;
 
-                HanZi obj = (HanZi)e.Value;
+                HanZi ming1 = (HanZi)e.Value;
 
                 // Skips a given character equal to the last surname character so no name repeats
                 // it.
-                if (obj2.Word == obj.Word)
+                if (xing2.Word == ming1.Word)
                 {
                     continue;
                 }
@@ -104,19 +104,19 @@ namespace EvtaVel
 
                 if (a != "")
                 {
-                    item.Name = a + b + obj.Word;
+                    item.Name = a + b + ming1.Word;
                     item.PinYin = UpperFirst(Chinese.Convert(a)) +
-                      UpperFirst(Chinese.Convert(b)) + UpperFirst(obj.PinYin).Trim();
-                    item.BiHua = obj1.BiHua + obj2.BiHua + obj.BiHua;
+                      UpperFirst(Chinese.Convert(b)) + UpperFirst(ming1.PinYin).Trim();
+                    item.BiHua = xing1.BiHua + xing2.BiHua + ming1.BiHua;
                     item.YinDiao = "" +
-                      obj1.YinDiao + obj2.YinDiao + obj.YinDiao;
+                      xing1.YinDiao + xing2.YinDiao + ming1.YinDiao;
                 }
                 else
                 {
-                    item.Name = b + obj.Word;
-                    item.PinYin = UpperFirst(Chinese.Convert(b)) + UpperFirst(obj.PinYin).Trim();
-                    item.BiHua = obj2.BiHua + obj.BiHua;
-                    item.YinDiao = "" + obj2.YinDiao + obj.YinDiao;
+                    item.Name = b + ming1.Word;
+                    item.PinYin = UpperFirst(Chinese.Convert(b)) + UpperFirst(ming1.PinYin).Trim();
+                    item.BiHua = xing2.BiHua + ming1.BiHua;
+                    item.YinDiao = "" + xing2.YinDiao + ming1.YinDiao;
                 }
 
                 item.Score = 60;
@@ -124,7 +124,7 @@ namespace EvtaVel
                 {
                     // TeDian below zero means no trait was wished; otherwise it indexes the
                     // character's trait flags.
-                    if (obj.TeDian[TeDian] == 1)
+                    if (ming1.TeDian[TeDian] == 1)
                     {
                         item.Score += 20;
                     }
@@ -133,29 +133,29 @@ namespace EvtaVel
                 // 0) stay without the bonus.
                 if (XingBie > 0)
                 {
-                    if (obj.XingBie == XingBie)
+                    if (ming1.XingBie == XingBie)
                     {
                         item.Score += 20;
                     }
-                    else if (obj.XingBie > 0)
+                    else if (ming1.XingBie > 0)
                     {
                         continue;
                     }
                 }
 
-                item.Score += obj.Score;
+                item.Score += ming1.Score;
 
                 // Tone pairs between the last surname character and the given character carry
                 // fixed penalties, e.g. tone 1 then 3 costs 11.
-                if (obj2.YinDiao == 1 && obj.YinDiao == 3)
+                if (xing2.YinDiao == 1 && ming1.YinDiao == 3)
                     item.Score -= 11;
 
-                if (obj2.YinDiao == 2 && obj.YinDiao == 2)
+                if (xing2.YinDiao == 2 && ming1.YinDiao == 2)
                     item.Score -= 11;
 
-                if (obj2.YinDiao == 3 && obj.YinDiao == 1)
+                if (xing2.YinDiao == 3 && ming1.YinDiao == 1)
                     item.Score -= 7;
-                if(obj2.YinDiao == 3 && obj.YinDiao == 3)
+                if(xing2.YinDiao == 3 && ming1.YinDiao == 3)
                     item.Score -= 11;
 
                 if (cnt > 0)
@@ -167,7 +167,7 @@ namespace EvtaVel
                             // With WuXing[i] at 1 this holds only when the character also has that
                             // element at 1; each hit adds 6 and appends the whole wished list, so
                             // it can repeat.
-                            if (obj.WuXing[i] + WuXing[i] == 2)
+                            if (ming1.WuXing[i] + WuXing[i] == 2)
                             {
                                 if (WuXing[0] == 1)
                                     item.WuXing += "金";
@@ -185,11 +185,11 @@ namespace EvtaVel
                     }
                 }
 
-                if (obj2.ShengMu == obj.ShengMu)
+                if (xing2.ShengMu == ming1.ShengMu)
                 {
                     item.Score -= 5;
                 }
-                if (obj2.YunMu == obj.YunMu)
+                if (xing2.YunMu == ming1.YunMu)
                 {
                     item.Score -= 13;
                 }
@@ -199,7 +199,7 @@ namespace EvtaVel
                 // character's strokes adds 3, so at most 15.
                 for (int i = 0; i < 5; i++)
                 {
-                    if (Birthday[i] == item.BiHua || Birthday[i] == obj.BiHua)
+                    if (Birthday[i] == item.BiHua || Birthday[i] == ming1.BiHua)
                     {
                         item.Score += 3;
                     }
@@ -232,13 +232,13 @@ namespace EvtaVel
                 b = Xing.Substring(1, 1);
             }
 
-            HanZi obj1 = null;
+            HanZi xing1 = null;
             if (a != "")
             {
-                obj1 = (HanZi)hxXing[a];
+                xing1 = (HanZi)hxXing[a];
             }
-            HanZi obj2 = (HanZi)hxXing[b];
-            if (obj2 == null || (a != "" && obj1 == null))
+            HanZi xing2 = (HanZi)hxXing[b];
+            if (xing2 == null || (a != "" && xing1 == null))
                 return null;
 
             int cnt = WuXing[0] + WuXing[1] + WuXing[2] + WuXing[3] + WuXing[4];
@@ -266,13 +266,13 @@ namespace EvtaVel
                 for (int y = 0; y < idx; y++)
                     e.MoveNext();
 
-                HanZi obj = (HanZi)e.Value;
-                if (obj.Word == obj2.Word)
+                HanZi ming1 = (HanZi)e.Value;
+                if (ming1.Word == xing2.Word)
                 {
                     continue;
                 }
 
-                if (obj.BiHua > 11)
+                if (ming1.BiHua > 11)
                 {
                     continue;
                 }
@@ -283,33 +283,33 @@ namespace EvtaVel
                 for (int y = 0; y < idx2; y++)
                     e.MoveNext();
 
-                HanZi obj22 = (HanZi)e.Value;
-                if (obj22.Word == obj2.Word)
+                HanZi ming2 = (HanZi)e.Value;
+                if (ming2.Word == xing2.Word)
                 {
                     continue;
                 }
 
-                if (obj22.BiHua < 6)
+                if (ming2.BiHua < 6)
                 {
                     continue;
                 }
 
-                if (obj.Word == obj22.Word)
+                if (ming1.Word == ming2.Word)
                 {
                     continue;
                 }
 
                 // Keeps only pairs whose second character has strictly more strokes than the
                 // first, e.g. 5 then 9 passes, 9 then 5 or 7 then 7 is dropped.
-                if (obj22.BiHua <= obj.BiHua)
+                if (ming2.BiHua <= ming1.BiHua)
                 {
                     continue;
                 }
                 // When the last surname character has more than 5 strokes, the first given
                 // character may not have more strokes than it, e.g. 8 then 10 is dropped.
-                if (obj2.BiHua > 5)
+                if (xing2.BiHua > 5)
                 {
-                    if (obj2.BiHua < obj.BiHua)
+                    if (xing2.BiHua < ming1.BiHua)
                     {
                         continue;
                     }
@@ -319,84 +319,84 @@ namespace EvtaVel
 
                 if (a != "")
                 {
-                    item.Name = a + b + obj.Word + obj22.Word;
+                    item.Name = a + b + ming1.Word + ming2.Word;
                     item.PinYin = UpperFirst(Chinese.Convert(a)) +
-                      UpperFirst(Chinese.Convert(b)) + UpperFirst(obj.PinYin) + UpperFirst(obj22.PinYin).Trim();
-                    item.BiHua = obj1.BiHua + obj2.BiHua + obj.BiHua + obj22.BiHua;
+                      UpperFirst(Chinese.Convert(b)) + UpperFirst(ming1.PinYin) + UpperFirst(ming2.PinYin).Trim();
+                    item.BiHua = xing1.BiHua + xing2.BiHua + ming1.BiHua + ming2.BiHua;
                     item.YinDiao = "" +
-                      obj1.YinDiao + obj2.YinDiao + obj.YinDiao + obj22.YinDiao;
+                      xing1.YinDiao + xing2.YinDiao + ming1.YinDiao + ming2.YinDiao;
                 }
                 else
                 {
-                    item.Name = b + obj.Word + obj22.Word;
-                    item.PinYin = UpperFirst(Chinese.Convert(b)) + UpperFirst(obj.PinYin)
-                      + UpperFirst(obj22.PinYin).Trim();
-                    item.BiHua = obj2.BiHua + obj.BiHua + obj22.BiHua;
-                    item.YinDiao = "" + obj2.YinDiao + "" +
-                      obj.YinDiao + obj22.YinDiao;
+                    item.Name = b + ming1.Word + ming2.Word;
+                    item.PinYin = UpperFirst(Chinese.Convert(b)) + UpperFirst(ming1.PinYin)
+                      + UpperFirst(ming2.PinYin).Trim();
+                    item.BiHua = xing2.BiHua + ming1.BiHua + ming2.BiHua;
+                    item.YinDiao = "" + xing2.YinDiao + "" +
+                      ming1.YinDiao + ming2.YinDiao;
                 }
 
                 item.Score = 60;
                 if (TeDian >= 0)
                 {
-                    if (obj.TeDian[TeDian] == 1)
+                    if (ming1.TeDian[TeDian] == 1)
                     {
                         item.Score += 20;
                     }
                 }
                 if (XingBie > 0)
                 {
-                    if (obj.XingBie == XingBie)
+                    if (ming1.XingBie == XingBie)
                     {
                         item.Score += 10;
                     }
-                    else if (obj.XingBie > 0)
+                    else if (ming1.XingBie > 0)
                     {
                         continue;
                     }
                 }
 
-                item.Score += obj.Score;
+                item.Score += ming1.Score;
 
                 if (TeDian >= 0)
                 {
-                    if (obj22.TeDian[TeDian] == 1)
+                    if (ming2.TeDian[TeDian] == 1)
                     {
                         item.Score += 20;
                     }
                 }
                 if (XingBie > 0)
                 {
-                    if (obj22.XingBie == XingBie)
+                    if (ming2.XingBie == XingBie)
                     {
                         item.Score += 20;
                     }
-                    else if (obj22.XingBie > 0)
+                    else if (ming2.XingBie > 0)
                     {
                         continue;
                     }
                 }
 
 
-                item.Score += obj22.Score;
+                item.Score += ming2.Score;
 
                 // All three tones equal costs 60; otherwise each matching neighbour pair is
                 // covered by a single -5, not one per pair.
-                if (obj2.YinDiao == obj.YinDiao && obj.YinDiao == obj22.YinDiao)
+                if (xing2.YinDiao == ming1.YinDiao && ming1.YinDiao == ming2.YinDiao)
                 {
                     item.Score -= 60;
                 }
                 else
                 {
-                    if (obj2.YinDiao == obj.YinDiao || obj.YinDiao == obj22.YinDiao)
+                    if (xing2.YinDiao == ming1.YinDiao || ming1.YinDiao == ming2.YinDiao)
                         item.Score -= 5;
                 }
 
-                if (obj2.YinDiao == 1 && obj.YinDiao == 3)
+                if (xing2.YinDiao == 1 && ming1.YinDiao == 3)
                     item.Score -= 10;
-                if (obj.YinDiao == 1 && obj22.YinDiao == 3)
+                if (ming1.YinDiao == 1 && ming2.YinDiao == 3)
                     item.Score -= 10;
-                if (obj.YinDiao == 3 && obj22.YinDiao == 1)
+                if (ming1.YinDiao == 3 && ming2.YinDiao == 1)
                     item.Score -= 5;
 
                 if (cnt > 0)
@@ -408,7 +408,7 @@ namespace EvtaVel
                             // Adds 16 and the label once per wished-for element found in either
                             // given character; the appended text lists every wished element each
                             // time, so two hits repeat the whole list.
-                            if (obj.WuXing[i] + WuXing[i] == 2 || obj22.WuXing[i] + WuXing[i] == 2)
+                            if (ming1.WuXing[i] + WuXing[i] == 2 || ming2.WuXing[i] + WuXing[i] == 2)
                             {
                                 if (WuXing[0] == 1)
                                     item.WuXing += "金";
@@ -426,29 +426,29 @@ namespace EvtaVel
                     }
                 }
 
-                if (obj2.ShengMu == obj.ShengMu)
+                if (xing2.ShengMu == ming1.ShengMu)
                 {
                     item.Score -= 5;
                 }
-                if (obj2.ShengMu == obj22.ShengMu)
+                if (xing2.ShengMu == ming2.ShengMu)
                 {
                     item.Score -= 5;
                     // The -50 applies only when all three initials match, because it sits inside
                     // the surname-versus-second check.
-                    if (obj.ShengMu == obj22.ShengMu)
+                    if (ming1.ShengMu == ming2.ShengMu)
                     {
                         item.Score -= 50;
                     }
                 }
-                if (obj2.YunMu == obj.YunMu)
+                if (xing2.YunMu == ming1.YunMu)
                 {
                     item.Score -= 13;
                 }
-                if (obj2.YunMu == obj22.YunMu)
+                if (xing2.YunMu == ming2.YunMu)
                 {
                     item.Score -= 12;
                     // Likewise -50 only when all three finals match, on top of the -12.
-                    if (obj.YunMu == obj22.YunMu)
+                    if (ming1.YunMu == ming2.YunMu)
                     {
                         item.Score -= 50;
                     }
@@ -456,7 +456,7 @@ namespace EvtaVel
 
                 for (int i = 0; i < 5; i++)
                 {
-                    if (Birthday[i] == item.BiHua || Birthday[i] == obj.BiHua || Birthday[i] == obj22.BiHua)
+                    if (Birthday[i] == item.BiHua || Birthday[i] == ming1.BiHua || Birthday[i] == ming2.BiHua)
                     {
                         item.Score += 3;
                     }
@@ -464,20 +464,20 @@ namespace EvtaVel
 
                 // Rewards a stroke gap of 3 to 5 between the two given characters, e.g. 4 and 8
                 // gives +7, 4 and 10 gives nothing.
-                if ((obj22.BiHua - obj.BiHua) > 2 && 
-                  ( (obj22.BiHua - obj.BiHua) <= 5 ) )
+                if ((ming2.BiHua - ming1.BiHua) > 2 && 
+                  ( (ming2.BiHua - ming1.BiHua) <= 5 ) )
                 {
                     item.Score += 7;
                 }
-                if (obj.BiHua < 7)
+                if (ming1.BiHua < 7)
                     item.Score += 5;
-                if (obj22.BiHua < 11)
+                if (ming2.BiHua < 11)
                     item.Score += 2;
 
                 // A first character of 3 to 6 strokes followed by a heavier second under 11
                 // strokes adds 19 on top of the +5 and +2 above, e.g. 4 and 9 gets 26 in all.
-                if (obj.BiHua > 2 && obj.BiHua < 7)
-                    if (obj22.BiHua > obj.BiHua && obj22.BiHua < 11)
+                if (ming1.BiHua > 2 && ming1.BiHua < 7)
+                    if (ming2.BiHua > ming1.BiHua && ming2.BiHua < 11)
                         item.Score += 19;
 
 
