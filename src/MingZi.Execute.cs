@@ -332,7 +332,7 @@ namespace EvtaVel
                     item.PinYin = UpperFirst(Chinese.Convert(b)) + UpperFirst(ming1.PinYin)
                       + UpperFirst(ming2.PinYin).Trim();
                     item.BiHua = xing2.BiHua + ming1.BiHua + ming2.BiHua;
-                    item.YinDiao = "" + xing2.YinDiao + "" +
+                    item.YinDiao = "" + xing2.YinDiao +
                       ming1.YinDiao + ming2.YinDiao;
                 }
 
